@@ -9,6 +9,12 @@ using System.Windows.Forms;
 public static class Functions
 {
     [STAThread]
+    static public int Main( string[] asCmdLine )
+    {
+        return Start( asCmdLine );
+    }
+
+    [STAThread]
     static public int Start( string[] asCmdLine )
     {
         int nRetVal = 0;
