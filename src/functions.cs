@@ -43,7 +43,10 @@ public partial class BasicForm : Form
     {
         InitializeForm();
 
-        g = oPanel1.CreateGraphics();
+        // Strokes go into an image as large as the screen, which the canvas paints as its
+        // background, so covering, restoring or enlarging the window loses none.
+        oPanel1.BackgroundImage = new Bitmap( SystemInformation.VirtualScreen.Width, SystemInformation.VirtualScreen.Height );
+        g = Graphics.FromImage( oPanel1.BackgroundImage );
         g.SmoothingMode = SmoothingMode.AntiAlias;
 
         pen = new Pen(Color.Black, 5);
@@ -82,6 +85,11 @@ public partial class BasicForm : Form
     {
         if (moving && x != -1 && y!=-1) {
             g.DrawLine(pen, new Point(x, y), e.Location);
+            // Repaint only the segment's box, widened by the pen, to show it at once.
+            var oBox = Rectangle.FromLTRB( Math.Min( x, e.X ), Math.Min( y, e.Y ), Math.Max( x, e.X ), Math.Max( y, e.Y ) );
+            oBox.Inflate( (int)pen.Width, (int)pen.Width );
+            oPanel1.Invalidate( oBox );
+            oPanel1.Update();
             // The next segment starts here, keeping the stroke continuous.
             x = e.X;
             y = e.Y;

@@ -35,6 +35,9 @@ public class PaintTests
 
             Assert.Equal( Color.Black.ToArgb(), Pixel( oCanvas, 200, 200 ) );
             Assert.Equal( Color.White.ToArgb(), Pixel( oCanvas, 250, 250 ) );
+            // A repaint, as when the window is uncovered or restored, keeps the stroke.
+            oCanvas.Refresh();
+            Assert.Equal( Color.Black.ToArgb(), Pixel( oCanvas, 200, 200 ) );
         } finally {
             oForm.Close();
         }
@@ -60,7 +63,7 @@ public class PaintTests
     {
         var oForm = new BasicForm();
         oForm.Show();
-        // The canvas's first paint would wipe a stroke drawn before it, so let the window come up.
+        // Pixels are read off the screen, so let the window come up first.
         for (int n = 0; n < 20; n++) {
             Application.DoEvents();
             Thread.Sleep( 20 );
@@ -87,7 +90,7 @@ public class PaintTests
         Raise( oCanvas, "OnMouseUp", new MouseEventArgs( MouseButtons.Left, 1, 300, nY, 0 ) );
     }
 
-    // Strokes go straight onto the canvas, not into any bitmap, so read them off the screen.
+    // Reads the canvas as the user sees it.
     static int Pixel( Control oCanvas, int nX, int nY )
     {
         using (var oBitmap = new Bitmap( 1, 1 )) {
