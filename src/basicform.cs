@@ -27,7 +27,7 @@ public partial class BasicForm : Form
 		this.Text = "XSharp Paint";
 
 		oPanel1.SuspendLayout();
-		oPanel1.BackColor = Color.FromArgb(255, 255, 255);
+		oPanel1.BackColor = Color.White;
 		// Fill docking sizes the canvas to the client area, overriding the location and size
 		// below.
 		oPanel1.Dock = DockStyle.Fill;
@@ -51,7 +51,7 @@ public partial class BasicForm : Form
 		// starts under it.
 		oPanel1.Controls.Add(oPanel2);
 
-		oPictureBox4.BackColor = Color.FromArgb(0, 0, 255);
+		oPictureBox4.BackColor = Color.Blue;
 		// The drawing colour is read from BackColor, so recolouring a swatch changes its pen.
 		oPictureBox4.Click += new EventHandler(PictureBox1_Click);
 		// Swatches step 40 pixels (32 wide, 8 gap): 8, 48, 88, 128, the last ending at 160 of 168.
@@ -60,7 +60,7 @@ public partial class BasicForm : Form
 		oPictureBox4.Size = new Size(32, 32);
 		oPanel2.Controls.Add(oPictureBox4);
 
-		oPictureBox3.BackColor = Color.FromArgb(0, 255, 0);
+		oPictureBox3.BackColor = Color.Lime;
 		oPictureBox3.Click += new EventHandler(PictureBox1_Click);
 		oPictureBox3.Location = new Point(88, 8);
 		oPictureBox3.Name = "PictureBox3";
@@ -74,7 +74,7 @@ public partial class BasicForm : Form
 		oPictureBox2.Size = new Size(32, 32);
 		oPanel2.Controls.Add(oPictureBox2);
 
-		oPictureBox1.BackColor = Color.FromArgb(255, 0, 0);
+		oPictureBox1.BackColor = Color.Red;
 		oPictureBox1.Click += new EventHandler(PictureBox1_Click);
 		oPictureBox1.Location = new Point(8, 8);
 		oPictureBox1.Name = "PictureBox1";
